@@ -55,6 +55,20 @@ namespace MiniOS7_Utility
             isDiskA = _isDiskA;
         }
     }
+    /// <summary>
+    /// Free bytes of disk A and of disk B.
+    /// </summary>
+    public class Disk
+    {
+        public int A { get; set; }
+        public int B { get; set; }
+
+        public Disk(int a, int b)
+        {
+            A = a;
+            B = b;
+        }
+    }
     public class SystemInfo
     {
         private String _ObjName;

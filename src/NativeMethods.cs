@@ -36,6 +36,19 @@ namespace MiniOS7_Utility
         public const uint SHGFI_ATTRIBUTES = 0x000000800;
         public const uint SHGFI_TYPENAME = 0x000000400;
 
+
+        [System.Flags]
+        public enum FileInfoFlags : uint
+        {
+            SHGFI_LARGEICON = NativeMethods.SHGFI_LARGEICON,
+            SHGFI_SMALLICON = NativeMethods.SHGFI_SMALLICON,
+            SHGFI_ICON = NativeMethods.SHGFI_ICON,
+            SHGFI_DISPLAYNAME = NativeMethods.SHGFI_DISPLAYNAME,
+            SHGFI_TYPENAME = NativeMethods.SHGFI_TYPENAME,
+            SHGFI_ATTRIBUTES = NativeMethods.SHGFI_ATTRIBUTES,
+            SHGFI_SYSICONINDEX = NativeMethods.SHGFI_SYSICONINDEX
+        }
+
         #endregion
 
         #region DLL Imports

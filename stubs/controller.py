@@ -3,8 +3,9 @@
 # hardware. PAC1 listens on 127.0.0.2, PAC2 on 127.0.0.3, each with UDP port 23 and TCP port
 # 10000 on its own loopback address and one pty symlinked as COM1 / COM2 in the folder given on
 # the command line (default: the current folder). A 0.0.0.0:23 socket answers a broadcast to
-# 127.255.255.255:23 from each controller's own socket, and 0.0.0.0:57188 answers "SEARCH".
-# The wire protocol is the one in the spec (text + "\r" in, body + "\r\n" + prompt out). State is
+# 127.255.255.255:23 from each controller's own socket, and 0.0.0.0:57188 answers a "SEARCH"
+# broadcast.
+# The wire protocol is the one src/MiniOS7Lib.cs speaks (text + "\r" in, body + "\r\n" + prompt out). State is
 # held in memory only. Only loopback is ever used. Needs root (port 23).
 # Usage: python3 stubs/controller.py [folder] [-v]   (prints "controllers ready" when up)
 import binascii
@@ -311,10 +312,10 @@ class Stand:
             self.links.append(link)
             self.serial[master] = [pac, b""]
             self.sel.register(master, selectors.EVENT_READ, ("com", pac))
-        bcast = self.udp("0.0.0.0", 23)
-        bcast.setsockopt(socket.IPPROTO_IP, IP_PKTINFO, 1)
-        self.sel.register(bcast, selectors.EVENT_READ, ("bcast", None))
-        self.sel.register(self.udp("0.0.0.0", 57188), selectors.EVENT_READ, ("search", None))
+        for port, kind in ((23, "bcast"), (57188, "search")):
+            s = self.udp("0.0.0.0", port)
+            s.setsockopt(socket.IPPROTO_IP, IP_PKTINFO, 1)
+            self.sel.register(s, selectors.EVENT_READ, (kind, None))
         print("controllers ready", flush=True)
 
     def loop(self):
@@ -329,23 +330,29 @@ class Stand:
             s.sendto(pac.reply(data.decode("ascii", "replace"), "udp"), addr)
             self.after(pac)
 
-    def on_bcast(self, s, _):
+    @staticmethod
+    def broadcast(s):
+        """The datagram and sender when it came to a loopback broadcast address, else None.
+        Only broadcasts are answered; a datagram to an unused 127.x address gets nothing."""
         data, anc, _flags, addr = s.recvmsg(65535, socket.CMSG_SPACE(12))
         dst = ""
         for level, kind, cdata in anc:
             if level == socket.IPPROTO_IP and kind == IP_PKTINFO:
                 dst = socket.inet_ntoa(struct.unpack("I4s4s", cdata[:12])[2])
-        # Only broadcasts are answered here; a datagram to an unused 127.x address gets nothing.
-        if is_loopback(addr) and dst.endswith(".255"):
+        return (data, addr) if is_loopback(addr) and dst.endswith(".255") else None
+
+    def on_bcast(self, s, _):
+        got = self.broadcast(s)
+        if got:
             for pac in PACS:
-                pac.udp.sendto(pac.reply(data.decode("ascii", "replace"), "udp"), addr)
+                pac.udp.sendto(pac.reply(got[0].decode("ascii", "replace"), "udp"), got[1])
                 self.after(pac)
 
     def on_search(self, s, _):
-        data, addr = s.recvfrom(65535)
-        if is_loopback(addr) and data.startswith(b"SEARCH"):
+        got = self.broadcast(s)
+        if got and got[0].startswith(b"SEARCH"):
             for pac in PACS:
-                s.sendto(pac.search_info().encode("ascii"), addr)
+                s.sendto(pac.search_info().encode("ascii"), got[1])
 
     def on_accept(self, s, pac):
         conn, addr = s.accept()

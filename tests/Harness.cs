@@ -53,8 +53,8 @@ namespace MiniOS7_Utility.Tests
         }
 
         /// <summary>
-        /// Runs act and answers each modal window it opens with the next answer; a window with no
-        /// answer left is cancelled. Message box texts are kept in Messages.
+        /// Runs act and answers each modal window it opens, but the upload window, with the next
+        /// answer; a window with no answer left is cancelled. Message box texts are kept in Messages.
         /// </summary>
         public static void Run(Action act, params Action<Form>[] answers)
         {
@@ -71,6 +71,11 @@ namespace MiniOS7_Utility.Tests
                     return;
                 }
                 seen.Add(f);
+                // The upload window closes itself.
+                if (f is frmUploading)
+                {
+                    return;
+                }
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)Field(f, "msgbox_text"));
@@ -110,7 +115,7 @@ namespace MiniOS7_Utility.Tests
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             if (m.GetParameters().Length == 2 && args.Length == 0)
             {
-                args = new object[] { target, EventArgs.Empty };
+                args = new object[] { target, Activator.CreateInstance(m.GetParameters()[1].ParameterType) };
             }
             try
             {
@@ -119,6 +124,19 @@ namespace MiniOS7_Utility.Tests
             catch (TargetInvocationException ex)
             {
                 throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Lets the windows run until done() holds, for at most 30 s.
+        /// </summary>
+        public static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
             }
         }
 
@@ -139,6 +157,36 @@ namespace MiniOS7_Utility.Tests
             };
         }
 
+        /// <summary>
+        /// Clicks a button of the dialog, which must be of type T, after set has filled it.
+        /// </summary>
+        public static Action<Form> Click<T>(Action<T> set, string button = "btnOK") where T : Form
+        {
+            return f =>
+            {
+                set((T)f);
+                Push(f, button);
+            };
+        }
+
+        /// <summary>
+        /// Clicks the button whose text is given, as on a file dialog.
+        /// </summary>
+        public static Action<Form> Button(string text)
+        {
+            return f => Invoke(All(f).First(c => c is Button && c.Text.Replace("&", "") == text), "OnClick", EventArgs.Empty);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        public static void Push(Form dialog, string button)
+        {
+            Invoke(Field(dialog, button), "OnClick", EventArgs.Empty);
+        }
+
         public static object Field(object target, string name)
         {
             for (Type t = target.GetType(); t != null; t = t.BaseType)
@@ -150,6 +198,11 @@ namespace MiniOS7_Utility.Tests
                 }
             }
             throw new MissingFieldException(name);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            target.GetType().GetField(name).SetValue(target, value);
         }
 
         public static T Get<T>(object target, string name)
@@ -166,6 +219,130 @@ namespace MiniOS7_Utility.Tests
             }
             Directory.CreateDirectory(dir);
             return dir;
+        }
+    }
+}
+
+namespace MiniOS7_Utility.Tests
+{
+    /// <summary>
+    /// Each test gets fresh controllers, an empty ini and a newly started frmMain.
+    /// </summary>
+    public abstract class WithControllers : IDisposable
+    {
+        protected static readonly string Ini = Path.Combine(Application.StartupPath, "MiniOS7Utility.ini");
+        private readonly Controllers controllers;
+        protected readonly frmMain f;
+
+        protected WithControllers()
+        {
+            File.Delete(Ini);
+            File.Delete(Path.Combine(Application.StartupPath, "tools.log"));
+            controllers = new Controllers();
+            f = Ui.Open();
+        }
+
+        public void Dispose()
+        {
+            f.Close();
+            f.Dispose();
+            controllers.Dispose();
+        }
+
+        protected static MiniOS7Lib Lib
+        {
+            get { return frmMain.miniOS7; }
+        }
+
+        protected XMLProject Project
+        {
+            get { return Ui.Get<XMLProject>(f, "project"); }
+        }
+
+        /// <summary>
+        /// The lines the outside-program stand-ins wrote since the test began, once count are there.
+        /// </summary>
+        protected static string[] ToolLog(int count)
+        {
+            string log = Path.Combine(Application.StartupPath, "tools.log");
+            Ui.Until(() => File.Exists(log) && File.ReadAllLines(log).Length >= count);
+            return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
+        }
+
+        protected void SetHistory(params string[] entries)
+        {
+            for (int i = 0; i < entries.Length; i++)
+            {
+                Project.SetValue("History", "Connection" + i, entries[i]);
+            }
+            Project.SetValue("History", "Count", entries.Length.ToString());
+            Project.Save();
+        }
+
+        protected string[] History()
+        {
+            int count = int.Parse(Project.GetValue("History", "Count"));
+            return Enumerable.Range(0, count).Select(i => Project.GetValue("History", "Connection" + i)).ToArray();
+        }
+
+        /// <summary>
+        /// Connection > New Connection with a type ("UDP", "TCP", "COM1") and, for UDP and TCP,
+        /// an address and port.
+        /// </summary>
+        protected void Connect(string type, string ip = "", string port = "", params Action<Form>[] more)
+        {
+            Action<Form> dialog = Ui.With<frmNewConnection>(d =>
+            {
+                d.tabControlConfig.SelectedIndex = 0;
+                d.cmbConnectType.SelectedItem = type;
+                if (ip != "")
+                {
+                    d.txtIP.Text = ip;
+                    d.txtPort.Text = port;
+                }
+            });
+            Ui.Call(f, "mnewConnectionToolStripMenuItem_Click", new[] { dialog }.Concat(more).ToArray());
+        }
+
+        protected DataGridView Grid
+        {
+            get { return Ui.Get<DataGridView>(f, "dgvRemoteFile"); }
+        }
+
+        protected string[] RemoteFiles()
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value).ToArray();
+        }
+
+        protected string RemoteLabel
+        {
+            get { return Ui.Get<ToolStripStatusLabel>(f, "toolStripRemoteLabel").Text; }
+        }
+
+        protected string Available
+        {
+            get { return Ui.Get<Label>(f, "lbAvailableSize").Text; }
+        }
+
+        /// <summary>
+        /// Selects the rows of the left list whose names are given.
+        /// </summary>
+        protected void SelectLocal(params string[] names)
+        {
+            ListView list = Ui.Get<ListView>(f, "lstViewLocalFile");
+            list.SelectedItems.Clear();
+            foreach (ListViewItem item in list.Items)
+            {
+                item.Selected = names.Contains(item.Text);
+            }
+        }
+
+        /// <summary>
+        /// Shows folder in the left list, as the Look in combo or a double-click does.
+        /// </summary>
+        protected void Browse(string folder)
+        {
+            Ui.Invoke(f, "getLocalFileList", folder);
         }
     }
 }

@@ -4,10 +4,10 @@
 cd "$(dirname "$0")"
 [ -f out/MiniOS7Utility.exe ] || ./build.sh
 here=$PWD
-python3 -u stubs/controller.py out > /tmp/miniOS7-controller.log 2>&1 &
+python3 -u stubs/controller.py out > out/controller.log 2>&1 &
 ctl=$!
 trap 'kill $ctl 2>/dev/null' EXIT
-for i in $(seq 50); do grep -q "controllers ready" /tmp/miniOS7-controller.log && break; sleep 0.1; done
+for i in $(seq 50); do grep -q "controllers ready" out/controller.log && break; sleep 0.1; done
 # The search broadcasts to the address in the ini; here it stays on this machine.
 python3 - out/MiniOS7Utility.ini <<'PY'
 import os, sys, xml.etree.ElementTree as ET

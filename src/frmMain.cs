@@ -255,10 +255,10 @@ namespace MiniOS7_Utility
                         if (lstFiles[i].Name != "" && lstFiles[i].Size != 0)
                         {
                             dgvRemoteFile.Rows.Add(1);
-                            dgvRemoteFile.Rows[i].Cells[0].Value = dgvRemoteFile.Rows.Count - 1;
-                            dgvRemoteFile.Rows[i].Cells[1].Value = lstFiles[i].Name;
-                            dgvRemoteFile.Rows[i].Cells[2].Value = lstFiles[i].Size;
-                            dgvRemoteFile.Rows[i].Cells[3].Value = lstFiles[i].FileDateTime;
+                            dgvRemoteFile.Rows[dgvRemoteFile.Rows.Count - 1].Cells[0].Value = dgvRemoteFile.Rows.Count - 1;
+                            dgvRemoteFile.Rows[dgvRemoteFile.Rows.Count - 1].Cells[1].Value = lstFiles[i].Name;
+                            dgvRemoteFile.Rows[dgvRemoteFile.Rows.Count - 1].Cells[2].Value = lstFiles[i].Size;
+                            dgvRemoteFile.Rows[dgvRemoteFile.Rows.Count - 1].Cells[3].Value = lstFiles[i].FileDateTime;
                             fileSize = fileSize + lstFiles[i].Size;
                         }
                     }

@@ -86,7 +86,8 @@ namespace MiniOS7_Utility.Tests
             Ui.Invoke(f, "dgvRemoteFile_DragEnter", f, fromList);
             Assert.Equal(DragDropEffects.Copy, fromList.Effect);
             Ui.Run(() => Ui.Invoke(f, "dgvRemoteFile_DragDrop", f, fromList));
-            DragEventArgs fromFiles = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dropped }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            // An empty file is kept on the controller but not listed.
+            DragEventArgs fromFiles = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Make("empty.bin", 0), dropped }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
             Ui.Run(() => Ui.Invoke(f, "dgvRemoteFile_DragDrop", f, fromFiles));
             Assert.Equal(new[] { "hello.exe 18776", "setup.dat 64", "drag.bin 100", "drop.bin 200" }, RemoteFiles());
         }

@@ -961,12 +961,9 @@ namespace MiniOS7_Utility
 
         private void contextMenuLocal_Opening(object sender, CancelEventArgs e)
         {
-            // Over TCP, the OS image item and its separator are hidden.
-            if (miniOS7.connectType == TCP_CONNECT)
-            {
-                updateMiniOS7ImageToolStripMenuItem.Visible = false;
-                toolStripSeparator9.Visible = false;
-            }
+            // Over TCP, the OS image item and its separator are hidden; on other links they show.
+            updateMiniOS7ImageToolStripMenuItem.Visible = miniOS7.connectType != TCP_CONNECT;
+            toolStripSeparator9.Visible = miniOS7.connectType != TCP_CONNECT;
         }
 
         private void mexitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -16,9 +16,26 @@ namespace MiniOS7_Utility.Tests
     {
         private readonly Process process;
 
+        /// <summary>
+        /// The interpreter itself, not a launcher that would outlive a kill, so that the next
+        /// test finds the ports free.
+        /// </summary>
+        private static readonly string python = Output("python3", "-c \"import sys; print(sys.executable)\"");
+
+        private static string Output(string file, string args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo(file, args);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (Process p = Process.Start(info))
+            {
+                return p.StandardOutput.ReadToEnd().Trim();
+            }
+        }
+
         public Controllers()
         {
-            ProcessStartInfo info = new ProcessStartInfo("python3", "-u ../../stubs/controller.py .");
+            ProcessStartInfo info = new ProcessStartInfo(python, "-u ../../stubs/controller.py .");
             info.WorkingDirectory = Application.StartupPath;
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;

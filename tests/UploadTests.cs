@@ -160,7 +160,15 @@ namespace MiniOS7_Utility.Tests
         [Fact]
         public void OsImageUpdatesTheVersion()
         {
+            // The left context menu offers the update on every link but TCP.
+            ToolStripMenuItem update = Ui.Get<ToolStripMenuItem>(f, "updateMiniOS7ImageToolStripMenuItem");
+            Connect("TCP", "127.0.0.2", "10000");
+            Ui.Call(f, "contextMenuLocal_Opening");
+            Assert.False(update.Available);
+            Ui.Call(f, "mdisconnectToolStripMenuItem_Click");
             Connect("UDP", "127.0.0.2", "23");
+            Ui.Call(f, "contextMenuLocal_Opening");
+            Assert.True(update.Available);
             UpdateOS(Image("new.img", 2017, 2, 3, 2, 6, 1, 0x52));
             Assert.EndsWith("Ver. 2.06 build 001,Feb 03 2017", Lib.SendCommand("ver"));
         }

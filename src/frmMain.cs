@@ -928,6 +928,11 @@ namespace MiniOS7_Utility
         private void cmbDrivers_DrawItem(object sender, DrawItemEventArgs e)
         {
             e.DrawBackground();
+            // Index is -1 while the list is rebuilt with no entry selected: nothing to draw.
+            if (e.Index < 0)
+            {
+                return;
+            }
             if (((Driver)cmbDrivers.Items[e.Index]).IndentLevel == LEVEL_PARENT)
             {
                 e.Graphics.DrawIcon(lstDrivers[e.Index].iIcon, new Rectangle(1, e.Bounds.Top + 1, 18, 18));

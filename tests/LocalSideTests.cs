@@ -89,6 +89,11 @@ namespace MiniOS7_Utility.Tests
 
                 ComboBox look = Ui.Get<ComboBox>(f, "cmbDrivers");
                 look.SelectedIndex = look.Items.Cast<Driver>().ToList().FindIndex(d => d.FullName == Path.GetDirectoryName(root));
+                // The combo is painted with no entry while it is rebuilt.
+                using (System.Drawing.Graphics g = look.CreateGraphics())
+                {
+                    Ui.Invoke(f, "cmbDrivers_DrawItem", look, new DrawItemEventArgs(g, look.Font, look.ClientRectangle, -1, DrawItemState.None));
+                }
                 Assert.Equal(Path.GetDirectoryName(root), Folder(f));
                 DoubleClick(f, "browse");
                 Assert.Equal(root, Folder(f));

@@ -65,7 +65,7 @@ namespace MiniOS7_Utility
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 96);
+            this.ClientSize = new System.Drawing.Size(420, 110);
             this.ControlBox = false;
             this.Controls.Add(this.lblFileName);
             this.Controls.Add(this.lblCount);

@@ -69,7 +69,7 @@ namespace MiniOS7_Utility
                 Disconnect();
                 return false;
             }
-            return Attach(UDP_CONNECT);
+            return attach(UDP_CONNECT);
         }
 
         public bool ConnectTCP(string host, int port)
@@ -93,7 +93,7 @@ namespace MiniOS7_Utility
                 Disconnect();
                 return false;
             }
-            return Attach(TCP_CONNECT);
+            return attach(TCP_CONNECT);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace MiniOS7_Utility
                 Disconnect();
                 return false;
             }
-            return Attach(COM_CONNECT);
+            return attach(COM_CONNECT);
         }
 
         public void Disconnect()
@@ -145,7 +145,7 @@ namespace MiniOS7_Utility
 
         public string SendCommand(string cmd)
         {
-            return Command(cmd);
+            return command(cmd);
         }
 
         /// <summary>
@@ -156,10 +156,10 @@ namespace MiniOS7_Utility
         public List<FileListInfo> GetFileList()
         {
             List<FileListInfo> list = new List<FileListInfo>();
-            string[] lines = Lines(Command("dir"));
+            string[] entries = lines(command("dir"));
             try
             {
-                string[] free = lines.Length > 0 ? lines[lines.Length - 1].Split(',') : new string[0];
+                string[] free = entries.Length > 0 ? entries[entries.Length - 1].Split(',') : new string[0];
                 if (free.Length != 3 || free[0] != "FREE")
                 {
                     return list;
@@ -168,7 +168,7 @@ namespace MiniOS7_Utility
                 foreach (string drive in new string[] { "A", "B" })
                 {
                     int count = list.Count;
-                    foreach (string line in lines)
+                    foreach (string line in entries)
                     {
                         string[] f = line.Split(',');
                         if (f.Length >= 4 && f[0] == drive)
@@ -193,7 +193,7 @@ namespace MiniOS7_Utility
         public List<SystemInfo> GetSystemInfo()
         {
             List<SystemInfo> list = new List<SystemInfo>();
-            foreach (string line in Lines(Command("info")))
+            foreach (string line in lines(command("info")))
             {
                 int i = line.IndexOf('=');
                 if (i > 0)
@@ -206,7 +206,7 @@ namespace MiniOS7_Utility
 
         public string GetOSType()
         {
-            return Command("ostype");
+            return command("ostype");
         }
 
         /// <summary>
@@ -214,42 +214,42 @@ namespace MiniOS7_Utility
         /// </summary>
         public DateTime GetDate()
         {
-            return ParseDate(Command("date"), "yyyy/MM/dd");
+            return parseDate(command("date"), "yyyy/MM/dd");
         }
 
         public DateTime GetTime()
         {
-            return ParseDate(Command("time"), "HH:mm:ss");
+            return parseDate(command("time"), "HH:mm:ss");
         }
 
         public void SetDate(DateTime d)
         {
-            Command("setdate " + d.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
+            command("setdate " + d.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture));
         }
 
         public void SetTime(DateTime t)
         {
-            Command("settime " + t.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
+            command("settime " + t.ToString("HH:mm:ss", CultureInfo.InvariantCulture));
         }
 
         public string GetIP()
         {
-            return Command("ip");
+            return command("ip");
         }
 
         public string GetMask()
         {
-            return Command("mask");
+            return command("mask");
         }
 
         public string GetGateway()
         {
-            return Command("gateway");
+            return command("gateway");
         }
 
         public string GetAlias()
         {
-            return Command("alias");
+            return command("alias");
         }
 
         /// <summary>
@@ -257,52 +257,52 @@ namespace MiniOS7_Utility
         /// </summary>
         public string GetIP2()
         {
-            return Command("ip2");
+            return command("ip2");
         }
 
         public string GetMask2()
         {
-            return Command("mask2");
+            return command("mask2");
         }
 
         public string GetGateway2()
         {
-            return Command("gateway2");
+            return command("gateway2");
         }
 
         public void SetIP(string ip)
         {
-            Command("setip " + ip);
+            command("setip " + ip);
         }
 
         public void SetMask(string mask)
         {
-            Command("setmask " + mask);
+            command("setmask " + mask);
         }
 
         public void SetGateway(string gateway)
         {
-            Command("setgateway " + gateway);
+            command("setgateway " + gateway);
         }
 
         public void SetAlias(string alias)
         {
-            Command("setalias " + alias);
+            command("setalias " + alias);
         }
 
         public void SetIP2(string ip)
         {
-            Command("setip2 " + ip);
+            command("setip2 " + ip);
         }
 
         public void SetMask2(string mask)
         {
-            Command("setmask2 " + mask);
+            command("setmask2 " + mask);
         }
 
         public void SetGateway2(string gateway)
         {
-            Command("setgateway2 " + gateway);
+            command("setgateway2 " + gateway);
         }
 
         /// <summary>
@@ -310,20 +310,20 @@ namespace MiniOS7_Utility
         /// </summary>
         public string GetNetwork()
         {
-            return Command("network");
+            return command("network");
         }
 
         public void SetNetwork(string ip, string mask, string gateway, string alias)
         {
-            Command("setnetwork " + ip + "," + mask + "," + gateway + "," + alias);
+            command("setnetwork " + ip + "," + mask + "," + gateway + "," + alias);
         }
 
         public List<COMPorts> GetCOM()
         {
             List<COMPorts> list = new List<COMPorts>();
-            foreach (string line in Lines(Command("com")))
+            foreach (string line in lines(command("com")))
             {
-                int[] v = Numbers(line, 5);
+                int[] v = numbers(line, 5);
                 if (v != null)
                 {
                     list.Add(new COMPorts(v[0], v[1], v[2], v[3], v[4]));
@@ -334,7 +334,7 @@ namespace MiniOS7_Utility
 
         public void SetCOM(string comport, string baud, string databit, string parity, string stopbit)
         {
-            Command("setcom " + comport + "," + baud + "," + databit + "," + parity + "," + stopbit);
+            command("setcom " + comport + "," + baud + "," + databit + "," + parity + "," + stopbit);
         }
 
         /// <summary>
@@ -342,42 +342,42 @@ namespace MiniOS7_Utility
         /// </summary>
         public int[] GetDiskSize()
         {
-            return Numbers(Command("disksize"), 3) ?? new int[3];
+            return numbers(command("disksize"), 3) ?? new int[3];
         }
 
         public void SetReserved(int kb)
         {
-            Command("setreserved " + kb.ToString());
+            command("setreserved " + kb.ToString());
         }
 
         public void SetDiskSize(int aKB, int bKB)
         {
-            Command("setdisksize " + aKB.ToString() + "," + bKB.ToString());
+            command("setdisksize " + aKB.ToString() + "," + bKB.ToString());
         }
 
         public void EraseDisk()
         {
-            Command("erase");
+            command("erase");
         }
 
         public void EraseDiskB()
         {
-            Command("eraseb");
+            command("eraseb");
         }
 
         public void Reset()
         {
-            Command("reset");
+            command("reset");
         }
 
         public void QuitFirmware()
         {
-            Command("quit");
+            command("quit");
         }
 
         public string Pack()
         {
-            return Command("pack");
+            return command("pack");
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ namespace MiniOS7_Utility
         /// </summary>
         public string RunPack()
         {
-            return Command("runpack");
+            return command("runpack");
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ namespace MiniOS7_Utility
         /// </summary>
         public string DumpAllEEPROM(string file)
         {
-            string reply = Command("eepdump");
+            string reply = command("eepdump");
             if (reply == "" || reply.StartsWith("error"))
             {
                 return reply;
@@ -425,7 +425,7 @@ namespace MiniOS7_Utility
                 for (int offset = 0; offset < data.Length; offset += BLOCK_SIZE)
                 {
                     int length = Math.Min(BLOCK_SIZE, data.Length - offset);
-                    string reply = Command("eepwrite " + offset.ToString() + " " + BitConverter.ToString(data, offset, length).Replace("-", ""));
+                    string reply = command("eepwrite " + offset.ToString() + " " + BitConverter.ToString(data, offset, length).Replace("-", ""));
                     if (reply != "ok")
                     {
                         return reply;
@@ -450,10 +450,10 @@ namespace MiniOS7_Utility
             {
                 byte[] data = File.ReadAllBytes(path);
                 string name = path.Substring(path.LastIndexOfAny(new char[] { '/', '\\' }) + 1);
-                string reply = Command("upload " + target + " " + name + " " + data.Length.ToString() + " " + File.GetLastWriteTime(path).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
+                string reply = command("upload " + target + " " + name + " " + data.Length.ToString() + " " + File.GetLastWriteTime(path).ToString("yyyyMMddHHmmss", CultureInfo.InvariantCulture));
                 if (reply != "ok")
                 {
-                    return UploadError(reply);
+                    return uploadError(reply);
                 }
                 int blocks = (data.Length + BLOCK_SIZE - 1) / BLOCK_SIZE;
                 for (int n = 0; n < blocks; n++)
@@ -461,22 +461,22 @@ namespace MiniOS7_Utility
                     byte[] block = new byte[Math.Min(BLOCK_SIZE, data.Length - n * BLOCK_SIZE)];
                     Array.Copy(data, n * BLOCK_SIZE, block, 0, block.Length);
                     string cmd = "block " + n.ToString() + " " + BitConverter.ToString(block).Replace("-", "") + " " + crc16.ComputeChecksum(block).ToString("X4");
-                    reply = Command(cmd);
+                    reply = command(cmd);
                     for (int retry = 0; retry < 3 && (reply == "" || reply == "error: crc"); retry++)
                     {
-                        reply = Command(cmd);
+                        reply = command(cmd);
                     }
                     if (reply != "ok")
                     {
-                        return UploadError(reply) + " (block " + n.ToString() + ")";
+                        return uploadError(reply) + " (block " + n.ToString() + ")";
                     }
                     if (progress != null)
                         progress((n + 1) * 100 / blocks);
                 }
-                reply = Command("end");
+                reply = command("end");
                 if (reply != "ok")
                 {
-                    return UploadError(reply);
+                    return uploadError(reply);
                 }
                 if (progress != null && blocks == 0)
                     progress(100);
@@ -501,7 +501,7 @@ namespace MiniOS7_Utility
                 using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Any, 0)))
                 {
                     client.EnableBroadcast = true;
-                    ExchangeUDP(client, new IPEndPoint(IPAddress.Parse(broadcastIP), 23), "\r", BroadcastTimeout, answers);
+                    exchangeUDP(client, new IPEndPoint(IPAddress.Parse(broadcastIP), 23), "\r", BroadcastTimeout, answers);
                 }
             }
             catch (Exception)
@@ -511,7 +511,7 @@ namespace MiniOS7_Utility
             {
                 if (answer.Value.EndsWith(">"))
                 {
-                    found.Add(new DeviceInfo(found.Count, answer.Key, PromptOf(answer.Value).TrimEnd('>'), "", "", "", "", "UDP 23", ""));
+                    found.Add(new DeviceInfo(found.Count, answer.Key, promptOf(answer.Value).TrimEnd('>'), "", "", "", "", "UDP 23", ""));
                 }
             }
             return found;
@@ -530,10 +530,10 @@ namespace MiniOS7_Utility
                 try
                 {
                     port.Open();
-                    string reply = ExchangeCOM(port, "\r", TimeoutCOM);
+                    string reply = exchangeCOM(port, "\r", TimeoutCOM);
                     if (reply.EndsWith(">"))
                     {
-                        found.Add(new DeviceInfo(found.Count, "COM" + n.ToString(), PromptOf(reply).TrimEnd('>'), "", "", "", "", "COM", ""));
+                        found.Add(new DeviceInfo(found.Count, "COM" + n.ToString(), promptOf(reply).TrimEnd('>'), "", "", "", "", "COM", ""));
                     }
                 }
                 catch (Exception)
@@ -551,13 +551,13 @@ namespace MiniOS7_Utility
         /// Sends "\r" on the link just opened; the link counts as connected once a prompt comes
         /// back.
         /// </summary>
-        private bool Attach(int type)
+        private bool attach(int type)
         {
             connectType = type;
-            string reply = Exchange("");
+            string reply = exchange("");
             if (reply.EndsWith(">"))
             {
-                thePrompt = PromptOf(reply);
+                thePrompt = promptOf(reply);
                 return true;
             }
             Disconnect();
@@ -568,9 +568,9 @@ namespace MiniOS7_Utility
         /// The generic command -> reply: the body with the prompt stripped, trimmed; "" when no
         /// complete reply came.
         /// </summary>
-        private string Command(string cmd)
+        private string command(string cmd)
         {
-            string reply = Exchange(cmd);
+            string reply = exchange(cmd);
             if (!reply.EndsWith(">"))
             {
                 return "";
@@ -581,18 +581,18 @@ namespace MiniOS7_Utility
         /// <summary>
         /// Sends one command over the open link and returns the raw reply, "" when none came.
         /// </summary>
-        private string Exchange(string cmd)
+        private string exchange(string cmd)
         {
             lock (linkLock)
             {
                 try
                 {
                     if (connectType == UDP_CONNECT)
-                        return ExchangeUDP(udpClient, udpRemote, cmd + "\r", TimeoutUDP, null);
+                        return exchangeUDP(udpClient, udpRemote, cmd + "\r", TimeoutUDP, null);
                     if (connectType == TCP_CONNECT)
-                        return ExchangeTCP(tcpClient.Client, cmd + "\r", TimeoutUDP);
+                        return exchangeTCP(tcpClient.Client, cmd + "\r", TimeoutUDP);
                     if (connectType == COM_CONNECT)
-                        return ExchangeCOM(MySerialPort, cmd + "\r", TimeoutCOM);
+                        return exchangeCOM(MySerialPort, cmd + "\r", TimeoutCOM);
                 }
                 catch (Exception)
                 {
@@ -606,7 +606,7 @@ namespace MiniOS7_Utility
         /// Sends text to remote and returns the first datagram that comes back from it. With
         /// answers given, keeps every reply (the first per source address) until the timeout.
         /// </summary>
-        private static string ExchangeUDP(UdpClient client, IPEndPoint remote, string text, int timeout, IDictionary<string, string> answers)
+        private static string exchangeUDP(UdpClient client, IPEndPoint remote, string text, int timeout, IDictionary<string, string> answers)
         {
             IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
             while (client.Available > 0)
@@ -638,7 +638,7 @@ namespace MiniOS7_Utility
         /// <summary>
         /// Sends text on the TCP stream and reads until a prompt ends the reply.
         /// </summary>
-        private static string ExchangeTCP(Socket socket, string text, int timeout)
+        private static string exchangeTCP(Socket socket, string text, int timeout)
         {
             byte[] buffer = new byte[4096];
             while (socket.Available > 0)
@@ -668,7 +668,7 @@ namespace MiniOS7_Utility
         /// <summary>
         /// Sends text on the serial port and reads until a prompt ends the reply.
         /// </summary>
-        private static string ExchangeCOM(SerialPort port, string text, int timeout)
+        private static string exchangeCOM(SerialPort port, string text, int timeout)
         {
             byte[] buffer = new byte[4096];
             port.DiscardInBuffer();
@@ -699,12 +699,12 @@ namespace MiniOS7_Utility
         /// <summary>
         /// The last line of a raw reply: the prompt.
         /// </summary>
-        private static string PromptOf(string reply)
+        private static string promptOf(string reply)
         {
             return reply.Substring(reply.LastIndexOf('\n') + 1);
         }
 
-        private static string[] Lines(string body)
+        private static string[] lines(string body)
         {
             return body.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
@@ -712,7 +712,7 @@ namespace MiniOS7_Utility
         /// <summary>
         /// Exactly count comma-separated integers, else null.
         /// </summary>
-        private static int[] Numbers(string text, int count)
+        private static int[] numbers(string text, int count)
         {
             string[] f = text.Split(',');
             int[] v = new int[count];
@@ -730,7 +730,7 @@ namespace MiniOS7_Utility
             return v;
         }
 
-        private static DateTime ParseDate(string text, string format)
+        private static DateTime parseDate(string text, string format)
         {
             DateTime d;
             if (DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
@@ -740,7 +740,7 @@ namespace MiniOS7_Utility
             return DateTime.MinValue;
         }
 
-        private static string UploadError(string reply)
+        private static string uploadError(string reply)
         {
             return reply == "" ? "error: no reply" : reply;
         }

@@ -25,7 +25,7 @@ namespace MiniOS7_Utility
             this.colMAC = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFoundBy = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colDHCP = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.lblStatus = new System.Windows.Forms.Label();
+            this.lbStatus = new System.Windows.Forms.Label();
             this.btnConnect = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.bgwSearch = new System.ComponentModel.BackgroundWorker();
@@ -122,14 +122,14 @@ namespace MiniOS7_Utility
             this.colDHCP.Name = "colDHCP";
             this.colDHCP.ReadOnly = true;
             // 
-            // lblStatus
+            // lbStatus
             // 
-            this.lblStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.lblStatus.AutoSize = true;
-            this.lblStatus.Location = new System.Drawing.Point(12, 288);
-            this.lblStatus.Name = "lblStatus";
-            this.lblStatus.Size = new System.Drawing.Size(0, 16);
-            this.lblStatus.TabIndex = 1;
+            this.lbStatus.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lbStatus.AutoSize = true;
+            this.lbStatus.Location = new System.Drawing.Point(12, 288);
+            this.lbStatus.Name = "lbStatus";
+            this.lbStatus.Size = new System.Drawing.Size(0, 16);
+            this.lbStatus.TabIndex = 1;
             // 
             // btnConnect
             // 
@@ -167,7 +167,7 @@ namespace MiniOS7_Utility
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(860, 322);
             this.Controls.Add(this.dgvDevice);
-            this.Controls.Add(this.lblStatus);
+            this.Controls.Add(this.lbStatus);
             this.Controls.Add(this.btnConnect);
             this.Controls.Add(this.btnCancel);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -195,7 +195,7 @@ namespace MiniOS7_Utility
         private System.Windows.Forms.DataGridViewTextBoxColumn colMAC;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFoundBy;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDHCP;
-        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.Label lbStatus;
         private System.Windows.Forms.Button btnConnect;
         private System.Windows.Forms.Button btnCancel;
         private System.ComponentModel.BackgroundWorker bgwSearch;

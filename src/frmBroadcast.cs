@@ -35,7 +35,7 @@ namespace MiniOS7_Utility
             {
                 broadcastIP = "255.255.255.255";
             }
-            lblStatus.Text = "Searching...";
+            lbStatus.Text = "Searching...";
             btnConnect.Enabled = false;
             this.Cursor = Cursors.WaitCursor;
             bgwSearch.RunWorkerAsync(broadcastIP);
@@ -141,11 +141,11 @@ namespace MiniOS7_Utility
             }
             if (dgvDevice.Rows.Count == 0)
             {
-                lblStatus.Text = "No controller found.";
+                lbStatus.Text = "No controller found.";
             }
             else
             {
-                lblStatus.Text = dgvDevice.Rows.Count.ToString() + " controller(s) found.";
+                lbStatus.Text = dgvDevice.Rows.Count.ToString() + " controller(s) found.";
                 dgvDevice.Rows[0].Selected = true;
                 btnConnect.Enabled = true;
             }

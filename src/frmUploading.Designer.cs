@@ -15,30 +15,30 @@ namespace MiniOS7_Utility
 
         private void InitializeComponent()
         {
-            this.lblFileName = new System.Windows.Forms.Label();
-            this.lblCount = new System.Windows.Forms.Label();
+            this.lbFileName = new System.Windows.Forms.Label();
+            this.lbCount = new System.Windows.Forms.Label();
             this.progressBarFile = new System.Windows.Forms.ProgressBar();
             this.progressBarTotal = new System.Windows.Forms.ProgressBar();
             this.backgroundWorkerUpload = new System.ComponentModel.BackgroundWorker();
             this.SuspendLayout();
             // 
-            // lblFileName
+            // lbFileName
             // 
-            this.lblFileName.AutoEllipsis = true;
-            this.lblFileName.Location = new System.Drawing.Point(12, 12);
-            this.lblFileName.Name = "lblFileName";
-            this.lblFileName.Size = new System.Drawing.Size(300, 20);
-            this.lblFileName.TabIndex = 0;
-            this.lblFileName.Text = "";
+            this.lbFileName.AutoEllipsis = true;
+            this.lbFileName.Location = new System.Drawing.Point(12, 12);
+            this.lbFileName.Name = "lbFileName";
+            this.lbFileName.Size = new System.Drawing.Size(300, 20);
+            this.lbFileName.TabIndex = 0;
+            this.lbFileName.Text = "";
             // 
-            // lblCount
+            // lbCount
             // 
-            this.lblCount.Location = new System.Drawing.Point(318, 12);
-            this.lblCount.Name = "lblCount";
-            this.lblCount.Size = new System.Drawing.Size(90, 20);
-            this.lblCount.TabIndex = 1;
-            this.lblCount.Text = "";
-            this.lblCount.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.lbCount.Location = new System.Drawing.Point(318, 12);
+            this.lbCount.Name = "lbCount";
+            this.lbCount.Size = new System.Drawing.Size(90, 20);
+            this.lbCount.TabIndex = 1;
+            this.lbCount.Text = "";
+            this.lbCount.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // progressBarFile
             // 
@@ -67,8 +67,8 @@ namespace MiniOS7_Utility
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(420, 110);
             this.ControlBox = false;
-            this.Controls.Add(this.lblFileName);
-            this.Controls.Add(this.lblCount);
+            this.Controls.Add(this.lbFileName);
+            this.Controls.Add(this.lbCount);
             this.Controls.Add(this.progressBarFile);
             this.Controls.Add(this.progressBarTotal);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -85,8 +85,8 @@ namespace MiniOS7_Utility
 
         }
 
-        private System.Windows.Forms.Label lblFileName;
-        private System.Windows.Forms.Label lblCount;
+        private System.Windows.Forms.Label lbFileName;
+        private System.Windows.Forms.Label lbCount;
         private System.Windows.Forms.ProgressBar progressBarFile;
         private System.Windows.Forms.ProgressBar progressBarTotal;
         private System.ComponentModel.BackgroundWorker backgroundWorkerUpload;

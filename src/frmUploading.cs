@@ -131,8 +131,8 @@ namespace MiniOS7_Utility
             int index = (int)e.UserState;
             if (index < files.Count)
             {
-                lblFileName.Text = shortName(files[index]);
-                lblCount.Text = (index + 1).ToString() + " / " + files.Count.ToString();
+                lbFileName.Text = shortName(files[index]);
+                lbCount.Text = (index + 1).ToString() + " / " + files.Count.ToString();
             }
             progressBarFile.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
             progressBarTotal.Value = Math.Min(index, files.Count);

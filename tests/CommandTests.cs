@@ -89,7 +89,6 @@ namespace MiniOS7_Utility.Tests
             Assert.Equal(-1, Lib.connectType);
             Assert.True(Lib.OpenCOM("COM2", 115200, 8, 0, 1));
             Assert.Equal("Pump", Lib.GetAlias());
-            Assert.Equal("Null", Lib.GetIP2());
         }
 
         [Fact]

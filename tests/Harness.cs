@@ -217,11 +217,6 @@ namespace MiniOS7_Utility.Tests
             throw new MissingFieldException(name);
         }
 
-        public static void Set(object target, string name, object value)
-        {
-            target.GetType().GetField(name).SetValue(target, value);
-        }
-
         public static T Get<T>(object target, string name)
         {
             return (T)Field(target, name);

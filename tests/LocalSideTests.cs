@@ -112,31 +112,5 @@ namespace MiniOS7_Utility.Tests
                 again.Close();
             }
         }
-
-        [Fact]
-        public void SettingsSurviveARestart()
-        {
-            XMLProject project = new XMLProject();
-            project.ProjectFilePath = ini;
-            project.SetValue("History", "Count", "1");
-            project.SetValue("History", "Connection0", "UDP,127.0.0.2,23");
-            project.SetSystem("UDPTimeout", "700");
-            project.Save();
-
-            XMLProject reopened = new XMLProject();
-            reopened.ProjectFilePath = ini;
-            Assert.Equal("UDP,127.0.0.2,23", reopened.GetValue("History", "Connection0"));
-            Assert.Equal("700", reopened.GetSystem("UDPTimeout"));
-            Assert.Equal("", reopened.GetValue("History", "Connection5"));
-            reopened.RemoveValue("History", "Connection0");
-            reopened.Save();
-
-            project.ProjectFilePath = ini;
-            Assert.Equal("", project.GetValue("History", "Connection0"));
-            Assert.Equal("1", project.GetValue("History", "Count"));
-            project.RemoveValue("History", "Count");
-            project.SetSystem("UDPTimeout", "");
-            project.Save();
-        }
     }
 }

@@ -26,7 +26,7 @@ namespace MiniOS7_Utility.Tests
             Ui.Call(f, "btnSearch_Click", d =>
             {
                 Ui.Until(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(d, "bgwSearch").IsBusy);
-                Ui.Until(() => Ui.Get<Label>(d, "lblStatus").Text != "Searching...");
+                Ui.Until(() => Ui.Get<Label>(d, "lbStatus").Text != "Searching...");
                 DataGridView grid = Ui.Get<DataGridView>(d, "dgvDevice");
                 found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value + " " + r.Cells[7].Value).ToArray();
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells[1].Value + " " + r.Cells[7].Value == choose);

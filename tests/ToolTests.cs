@@ -14,9 +14,9 @@ namespace MiniOS7_Utility.Tests
             return Ui.Get<ListBox>(d, "lstbHostList");
         }
 
-        private string Folder
+        private static string Folder(Form main)
         {
-            get { return Ui.Get<ToolStripStatusLabel>(f, "toolStripLocalLabel").Text; }
+            return Ui.Get<ToolStripStatusLabel>(main, "toolStripLocalLabel").Text;
         }
 
         [Fact]
@@ -33,22 +33,28 @@ namespace MiniOS7_Utility.Tests
                 Assert.Equal(new object[] { one, two }, Hosts(d).Items.Cast<object>());
                 Hosts(d).SelectedItem = one;
             }));
-            Assert.Equal(one, Folder);
+            Assert.Equal(one, Folder(f));
 
             // Kept across a restart; a removed folder is gone, a deleted one is refused.
-            XMLProject reopened = new XMLProject();
-            reopened.ProjectFilePath = Ini;
-            Ui.Set(f, "project", reopened);
-            Ui.Call(f, "mhostListToolStripMenuItem_Click", Ui.Click<frmHotList>(d =>
+            f.Close();
+            frmMain again = Ui.Open();
+            try
             {
-                Hosts(d).SelectedItem = one;
-                Ui.Push(d, "btnRemove");
-                Assert.Equal(new object[] { two }, Hosts(d).Items.Cast<object>());
-                Hosts(d).SelectedItem = two;
-                Directory.Delete(two);
-            }));
-            Assert.Equal("The directory is not correct.", Ui.Messages.Single());
-            Assert.Equal(one, Folder);
+                Ui.Call(again, "mhostListToolStripMenuItem_Click", Ui.Click<frmHotList>(d =>
+                {
+                    Hosts(d).SelectedItem = one;
+                    Ui.Push(d, "btnRemove");
+                    Assert.Equal(new object[] { two }, Hosts(d).Items.Cast<object>());
+                    Hosts(d).SelectedItem = two;
+                    Directory.Delete(two);
+                }));
+                Assert.Equal("The directory is not correct.", Ui.Messages.Single());
+                Assert.Equal(one, Folder(again));
+            }
+            finally
+            {
+                again.Close();
+            }
         }
 
         [Fact]

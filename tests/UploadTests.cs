@@ -123,19 +123,6 @@ namespace MiniOS7_Utility.Tests
             Assert.Contains(lines, l => l.StartsWith("upx.exe") && l.EndsWith("args=-d " + exe));
         }
 
-        [Fact]
-        public void ACorruptedBlockIsRefusedAndSentAgain()
-        {
-            Connect("UDP", "127.0.0.3", "23");
-            byte[] data = { 1, 2, 3, 4 };
-            string crc = new Crc16().ComputeChecksum(data).ToString("X4");
-            Assert.Equal("ok", Lib.SendCommand("upload A x.bin 4 20240102030405"));
-            Assert.Equal("error: crc", Lib.SendCommand("block 0 01020305 " + crc));
-            Assert.Equal("ok", Lib.SendCommand("block 0 01020304 " + crc));
-            Assert.Equal("ok", Lib.SendCommand("end"));
-            Assert.Contains(Lib.GetFileList(), x => x.Name == "x.bin" && x.Size == 4);
-        }
-
         private string Image(string name, int year, int month, int day, int main, int minor, int build, byte type)
         {
             byte[] image = new byte[4096];

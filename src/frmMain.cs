@@ -550,9 +550,8 @@ namespace MiniOS7_Utility
                         ProcessStartInfo pInfo = new ProcessStartInfo();
                         pInfo.WorkingDirectory = Application.StartupPath + "\\bin";
                         pInfo.FileName = Application.StartupPath + "\\bin\\7188XW.exe";
-                        // The "/c1" argument is a fixed argument, not derived from the connected
-                        // port.
-                        pInfo.Arguments = "/c1";
+                        // The COM name is turned into a number, so "COM2" gives "/c2".
+                        pInfo.Arguments = "/c" + miniOS7.theConnectedIP.ToLower().Replace("com", "");
                         Console.WriteLine("check port " + miniOS7.MySerialPort.IsOpen.ToString());
                         Process p;
                         p = new Process();
@@ -1746,9 +1745,8 @@ namespace MiniOS7_Utility
                 lstfileName.Clear();
                 try
                 {
-                    // isFromDrop is only changed in dgvRemoteFile_DragDrop. The source list for
-                    // any upload call, including toolbar and menu uploads, is whichever list the
-                    // last drop chose.
+                    // isFromDrop is true only while dgvRemoteFile_DragDrop uploads a file drop.
+                    // Toolbar and menu uploads use the list view selection.
                     if (!isFromDrop)
                     {
                         if (lstViewLocalFile.SelectedItems.Count > 0)
@@ -1779,6 +1777,7 @@ namespace MiniOS7_Utility
                                                 upxInfo.UseShellExecute = false;//for hidden
                                                 upxProcess.StartInfo = upxInfo;
                                                 upxProcess.Start();
+                                                upxProcess.WaitForExit();
                                                 lstfileName.Add(filePath);
                                             }
                                             catch (Exception ex)
@@ -1795,21 +1794,22 @@ namespace MiniOS7_Utility
                                     if (fileName.ToLower().IndexOf(".hex") > -1)
                                     {
                                         // A .hex file is read as a zip archive. It is first copied
-                                        // next to itself with the last three characters swapped,
-                                        // so "prog.hex" becomes "prog.zip", and the copy is
-                                        // removed after extraction.
-                                        string zipfile = filePath.Substring(0, filePath.Length - 3) + "zip";
+                                        // to a temporary file, and the copy is removed after
+                                        // extraction.
+                                        string zipfile = Path.GetTempFileName();
                                         // The temporary folder sits in the same directory as the
                                         // file, with the file name replaced by a fixed folder
                                         // name. Every entry is extracted there, overwriting
                                         // earlier contents.
                                         string tmpdir = filePath.Replace(fileName, "_t^m^p^U^n^z^i^p_");
                                         bool hasmanifest = false;
+                                        int first = lstCompressed.Count;
+                                        FileStream fs = null;
                                         try
                                         {
                                             DirectoryInfo dir = Directory.CreateDirectory(tmpdir);
                                             System.IO.File.Copy(filePath, zipfile, true);
-                                            FileStream fs = System.IO.File.OpenRead(zipfile);
+                                            fs = System.IO.File.OpenRead(zipfile);
                                             using (ZipFile zip = ZipFile.Read(fs))
                                             {
                                                 foreach (ZipEntry e in zip)
@@ -1834,15 +1834,21 @@ namespace MiniOS7_Utility
                                             }
                                             fs.Close();
                                             // Exceptions from opening or reading the archive are
-                                            // only logged. The loop below then runs on whatever
-                                            // entries were collected before the failure.
+                                            // only logged, and the copy is closed and removed. The
+                                            // loop below then runs on whatever entries of this
+                                            // archive were collected before the failure.
                                             System.IO.File.Delete(zipfile);
                                         }
                                         catch (Exception ex)
                                         {
                                             Console.WriteLine(ex.Message);
+                                            if (fs != null)
+                                            {
+                                                fs.Close();
+                                            }
+                                            System.IO.File.Delete(zipfile);
                                         }
-                                        foreach (string h in lstCompressed)
+                                        foreach (string h in lstCompressed.Skip(first))
                                         {
                                             if (hasmanifest)
                                                 lstfileName.Add(h);// for hex file
@@ -1877,6 +1883,7 @@ namespace MiniOS7_Utility
                                         upxInfo.UseShellExecute = false;//for hidden
                                         upxProcess.StartInfo = upxInfo;
                                         upxProcess.Start();
+                                        upxProcess.WaitForExit();
                                         lstfileName.Add(filePath);
                                     }
                                     catch (Exception ex)
@@ -1890,14 +1897,16 @@ namespace MiniOS7_Utility
                             }
                             if (fileName.ToLower().IndexOf(".hex") > -1)
                             {
-                                string zipfile = filePath.Substring(0, filePath.Length - 3) + "zip";
+                                string zipfile = Path.GetTempFileName();
                                 string tmpdir = filePath.Replace(fileName, "_t^m^p^U^n^z^i^p_");
                                 bool hasmanifest = false;
+                                int first = lstCompressed.Count;
+                                FileStream fs = null;
                                 try
                                 {
                                     DirectoryInfo dir = Directory.CreateDirectory(tmpdir);
                                     System.IO.File.Copy(filePath, zipfile, true);
-                                    FileStream fs = System.IO.File.OpenRead(zipfile);
+                                    fs = System.IO.File.OpenRead(zipfile);
                                     using (ZipFile zip = ZipFile.Read(fs))
                                     {
                                         foreach (ZipEntry e in zip)
@@ -1919,8 +1928,13 @@ namespace MiniOS7_Utility
                                 catch (Exception ex)
                                 {
                                     Console.WriteLine(ex.Message);
+                                    if (fs != null)
+                                    {
+                                        fs.Close();
+                                    }
+                                    System.IO.File.Delete(zipfile);
                                 }
-                                foreach (string h in lstCompressed)
+                                foreach (string h in lstCompressed.Skip(first))
                                 {
                                     if (hasmanifest)
                                         lstfileName.Add(h);// for hex file
@@ -2030,7 +2044,7 @@ namespace MiniOS7_Utility
                             {
                                 if (lstViewLocalFile.SelectedItems[0].SubItems[2].Text.ToLower().IndexOf("img") > -1)
                                 {
-                                    FileStream fs = new FileStream(lstViewLocalFile.SelectedItems[0].Tag.ToString(), FileMode.Open);
+                                    FileStream fs = new FileStream(lstViewLocalFile.SelectedItems[0].Tag.ToString(), FileMode.Open, FileAccess.Read);
                                     BinaryReader br = new BinaryReader(fs);
                                     byte[] b1to22_forUpdateOS = br.ReadBytes(22);
                                     br.Close();
@@ -2658,6 +2672,7 @@ namespace MiniOS7_Utility
                         lstFromFileDrop.Add(strDropFilePatn[i]);
                     }
                     uploadFiles();
+                    isFromDrop = false;
                 }
                 else if (e.Data.GetDataPresent(typeof(ListView.SelectedListViewItemCollection)))//from listview
                 {

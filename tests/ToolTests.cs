@@ -118,13 +118,13 @@ namespace MiniOS7_Utility.Tests
             Assert.Equal(0, Lib.connectType);
             Assert.Equal(new[] { "UDP,127.0.0.2,23", "TCP,127.0.0.2,10000" }, History());
             Ui.Call(f, "mdisconnectToolStripMenuItem_Click");
-            Connect("COM1");
-            Run("autoexec.bat");
+            Connect("COM2");
+            Run("hello.exe");
             Assert.Equal(-1, Lib.connectType);
             Assert.Empty(RemoteFiles());
             string[] log = ToolLog(2);
             Assert.Contains("7188EU.exe cwd=" + bin + " args=", log);
-            Assert.Contains("7188XW.exe cwd=" + bin + " args=/c1", log);
+            Assert.Contains("7188XW.exe cwd=" + bin + " args=/c2", log);
         }
 
         [Fact]

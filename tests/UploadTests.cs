@@ -64,13 +64,16 @@ namespace MiniOS7_Utility.Tests
                 zip.AddEntry("other.exe", new byte[900]);
                 zip.Save(Path.Combine(dir, "bare.hex"));
             }
+            // The user's own archive beside the .hex is left alone.
+            File.WriteAllText(Path.Combine(dir, "app.zip"), "mine");
             Connect("TCP", "127.0.0.3", "10000");
             Upload("bare.hex");
             Assert.Equal(new[] { "hello.exe 18776", "setup.dat 64" }, RemoteFiles());
             Upload("app.hex");
             Assert.Equal(new[] { "hello.exe 18776", "setup.dat 64", "run.exe 1200", "run.ini 3" }, RemoteFiles());
             // The extracted entries and the copy are gone.
-            Assert.Equal(new[] { "app.hex", "bare.hex" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "app.hex", "app.zip", "bare.hex" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal("mine", File.ReadAllText(Path.Combine(dir, "app.zip")));
         }
 
         [Fact]
@@ -90,6 +93,10 @@ namespace MiniOS7_Utility.Tests
             DragEventArgs fromFiles = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Make("empty.bin", 0), dropped }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
             Ui.Run(() => Ui.Invoke(f, "dgvRemoteFile_DragDrop", f, fromFiles));
             Assert.Equal(new[] { "hello.exe 18776", "setup.dat 64", "drag.bin 100", "drop.bin 200" }, RemoteFiles());
+            // The Upload button after a drop sends the list's selection, not the dropped files.
+            Make("after.bin", 300);
+            Upload("after.bin");
+            Assert.Equal(new[] { "hello.exe 18776", "setup.dat 64", "drag.bin 100", "drop.bin 200", "after.bin 300" }, RemoteFiles());
         }
 
         [Fact]
@@ -117,8 +124,11 @@ namespace MiniOS7_Utility.Tests
             {
                 frmMain.isUPX = false;
             }
-            Assert.Contains("tool.exe 500", RemoteFiles());
+            // The packed file went up; the local one is unpacked again afterwards.
+            Assert.Contains(RemoteFiles(), r => r.StartsWith("tool.exe ") && int.Parse(r.Substring(9)) < 500);
             string[] lines = ToolLog(2);
+            Ui.Until(() => new FileInfo(exe).Length == 500);
+            Assert.Equal(500, new FileInfo(exe).Length);
             Assert.Contains(lines, l => l.StartsWith("upx.exe") && l.EndsWith("args=" + exe));
             Assert.Contains(lines, l => l.StartsWith("upx.exe") && l.EndsWith("args=-d " + exe));
         }

@@ -16,16 +16,16 @@ namespace MiniOS7_Utility
     /// </summary>
     public Crc16()
     {
-      for (int index1 = 0; index1 < 256; ++index1)
+      for (int i = 0; i < 256; ++i)
       {
-        int index2 = index1 << 8;
-        int num = 0;
-        for (int index3 = 0; index3 < 8; ++index3)
+        int value = i << 8;
+        int crc = 0;
+        for (int bit = 0; bit < 8; ++bit)
         {
-          num = ((num ^ index2) & 32768) == 0 ? num << 1 : num << 1 ^ 4129;
-          index2 <<= 1;
+          crc = ((crc ^ value) & 32768) == 0 ? crc << 1 : crc << 1 ^ 4129;
+          value <<= 1;
         }
-        this.table[index1] = (ushort) num;
+        this.table[i] = (ushort) crc;
       }
     }
 
@@ -35,16 +35,13 @@ namespace MiniOS7_Utility
     /// </summary>
     public ushort ComputeChecksum(byte[] bytes)
     {
-      int length = bytes.Length;
-      int index1 = 0;
-      ushort num = 0;
-      for (int index2 = 0; index2 < length; ++index2)
+      ushort crc = 0;
+      for (int i = 0; i < bytes.Length; ++i)
       {
         // The shift goes past 16 bits, and the ushort cast drops the overflow.
-        num = (ushort) ((uint) this.table[(int) num >> 8 ^ (int) bytes[index1]] ^ (uint) num << 8);
-        ++index1;
+        crc = (ushort) (this.table[crc >> 8 ^ bytes[i]] ^ crc << 8);
       }
-      return num;
+      return crc;
     }
 
     public byte[] ComputeChecksumBytes(byte[] bytes)

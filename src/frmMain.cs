@@ -44,7 +44,7 @@ namespace MiniOS7_Utility
         private const int LEVEL_CHILD = 1;
         private int iIndexOfcmbDriver = 0;
         private NativeMethods.SHFILEINFO shfi = new NativeMethods.SHFILEINFO();
-        int c = 0;
+        int clickCount = 0;
         string currentPath;
         /// <summary>
         /// True means the next Back press goes to oldPath. False means it returns to currentPath.
@@ -147,7 +147,7 @@ namespace MiniOS7_Utility
             IntPtr imageListSmall = NativeMethods.SHGetFileInfo("", 0, ref shfi,
                 (uint)Marshal.SizeOf(shfi), (uint)(NativeMethods.FileInfoFlags.SHGFI_SYSICONINDEX | NativeMethods.FileInfoFlags.SHGFI_SMALLICON));
 
-            IntPtr himl = NativeMethods.SendMessage(lstViewLocalFile.Handle, 0x1003, 1, imageListSmall);
+            IntPtr himl = NativeMethods.SendMessage(lstViewLocalFile.Handle, NativeMethods.LVM_SETIMAGELIST, NativeMethods.LVSIL_SMALL, imageListSmall);
             // A nonzero handle returned by SendMessage is destroyed.
             if ((himl != IntPtr.Zero))
             {
@@ -360,8 +360,8 @@ namespace MiniOS7_Utility
 
         private void btnQuickConnect_Click(object sender, EventArgs e)
         {
-            c++;
-            Console.WriteLine("click=" + c.ToString());
+            clickCount++;
+            Console.WriteLine("click=" + clickCount.ToString());
             // ImageIndex is the connection state. 1 means disconnected, so a click connects, and 0
             // means connected, so a click disconnects. Only setToolstripMenuItemsEnable changes
             // it.
@@ -428,28 +428,28 @@ namespace MiniOS7_Utility
                     }
                     else
                     {
-                        int iPort = 0;
+                        int iParity = 0;
                         // Parity letters map to the numbers OpenCOM takes: N=0, E=1, O=2, M=3,
                         // S=4. Any other letter leaves 0.
                         switch (args[3])
                         {
                             case "N":
-                                iPort = 0;
+                                iParity = 0;
                                 break;
                             case "E":
-                                iPort = 1;
+                                iParity = 1;
                                 break;
                             case "O":
-                                iPort = 2;
+                                iParity = 2;
                                 break;
                             case "M":
-                                iPort = 3;
+                                iParity = 3;
                                 break;
                             case "S":
-                                iPort = 4;
+                                iParity = 4;
                                 break;
                         }
-                        if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iPort, int.Parse(args[4])))
+                        if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iParity, int.Parse(args[4])))
                         {
                             MessageBox.Show("Fail to open " + args[0], "MiniOS7 Utility Connect");
                             this.Cursor = Cursors.Default;
@@ -1079,26 +1079,26 @@ namespace MiniOS7_Utility
                 }
                 else
                 {
-                    int iPort = 0;
+                    int iParity = 0;
                     switch (args[3])
                     {
                         case "N":
-                            iPort = 0;
+                            iParity = 0;
                             break;
                         case "E":
-                            iPort = 1;
+                            iParity = 1;
                             break;
                         case "O":
-                            iPort = 2;
+                            iParity = 2;
                             break;
                         case "M":
-                            iPort = 3;
+                            iParity = 3;
                             break;
                         case "S":
-                            iPort = 4;
+                            iParity = 4;
                             break;
                     }
-                    if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iPort, int.Parse(args[4])))
+                    if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iParity, int.Parse(args[4])))
                     {
                         MessageBox.Show("Fail to open " + args[0], "MiniOS7 Utility Connect");
                         this.Cursor = Cursors.Default;
@@ -1807,7 +1807,7 @@ namespace MiniOS7_Utility
                                         FileStream fs = null;
                                         try
                                         {
-                                            DirectoryInfo dir = Directory.CreateDirectory(tmpdir);
+                                            Directory.CreateDirectory(tmpdir);
                                             System.IO.File.Copy(filePath, zipfile, true);
                                             fs = System.IO.File.OpenRead(zipfile);
                                             using (ZipFile zip = ZipFile.Read(fs))
@@ -1904,7 +1904,7 @@ namespace MiniOS7_Utility
                                 FileStream fs = null;
                                 try
                                 {
-                                    DirectoryInfo dir = Directory.CreateDirectory(tmpdir);
+                                    Directory.CreateDirectory(tmpdir);
                                     System.IO.File.Copy(filePath, zipfile, true);
                                     fs = System.IO.File.OpenRead(zipfile);
                                     using (ZipFile zip = ZipFile.Read(fs))
@@ -2377,26 +2377,26 @@ namespace MiniOS7_Utility
                         }
                         else
                         {
-                            int iPort = 0;
+                            int iParity = 0;
                             switch (args[3])
                             {
                                 case "N":
-                                    iPort = 0;
+                                    iParity = 0;
                                     break;
                                 case "E":
-                                    iPort = 1;
+                                    iParity = 1;
                                     break;
                                 case "O":
-                                    iPort = 2;
+                                    iParity = 2;
                                     break;
                                 case "M":
-                                    iPort = 3;
+                                    iParity = 3;
                                     break;
                                 case "S":
-                                    iPort = 4;
+                                    iParity = 4;
                                     break;
                             }
-                            if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iPort, int.Parse(args[4])))
+                            if (!miniOS7.OpenCOM(args[0], int.Parse(args[1]), int.Parse(args[2]), iParity, int.Parse(args[4])))
                             {
                                 MessageBox.Show("Fail to open " + args[0], "MiniOS7 Utility Connect");
                                 this.Cursor = Cursors.Default;
@@ -2666,10 +2666,10 @@ namespace MiniOS7_Utility
                 {
                     isFromDrop = true;
                     lstFromFileDrop.Clear();
-                    String[] strDropFilePatn = (String[])(e.Data.GetData(DataFormats.FileDrop, false));
-                    for (int i = 0; i < strDropFilePatn.Length; i++)
+                    String[] strDropFilePath = (String[])(e.Data.GetData(DataFormats.FileDrop, false));
+                    for (int i = 0; i < strDropFilePath.Length; i++)
                     {
-                        lstFromFileDrop.Add(strDropFilePatn[i]);
+                        lstFromFileDrop.Add(strDropFilePath[i]);
                     }
                     uploadFiles();
                     isFromDrop = false;

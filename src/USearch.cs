@@ -38,32 +38,32 @@ namespace MiniOS7_Utility
     private const int USEARCH_LEN_VER = 36;
     private const string dllName = "uSearch.dll";
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_GetVersion")]
+    [DllImport(dllName, EntryPoint = "USearch_GetVersion")]
     private static extern ushort USearch_GetVersion();
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_Init")]
+    [DllImport(dllName, EntryPoint = "USearch_Init")]
     private static extern int USearch_Init(int iListenPort);
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_Close")]
+    [DllImport(dllName, EntryPoint = "USearch_Close")]
     private static extern void USearch_Close();
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_BroadcastStart")]
+    [DllImport(dllName, EntryPoint = "USearch_BroadcastStart")]
     private static extern int USearch_BroadcastStart(
       string sBroadcastIP,
       int iSearchPort,
       string sCommand);
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_BroadcastStop")]
+    [DllImport(dllName, EntryPoint = "USearch_BroadcastStop")]
     private static extern int USearch_BroadcastStop();
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_GetCount")]
+    [DllImport(dllName, EntryPoint = "USearch_GetCount")]
     private static extern int USearch_GetCount();
 
     /// <summary>
     /// Strings are marshalled as ANSI. The native side writes into the builders, so their capacity
     /// bounds what it can return.
     /// </summary>
-    [DllImport("uSearch.dll", EntryPoint = "USearch_GetModuleInfo")]
+    [DllImport(dllName, EntryPoint = "USearch_GetModuleInfo")]
     private static extern int USearch_GetModuleInfo(
       int NodeIndex,
       [MarshalAs(UnmanagedType.LPStr)] StringBuilder sName,
@@ -77,18 +77,18 @@ namespace MiniOS7_Utility
     /// <summary>
     /// The struct goes by ref so the native side can fill it in place.
     /// </summary>
-    [DllImport("uSearch.dll", EntryPoint = "USearch_GetModuleInfoEx")]
+    [DllImport(dllName, EntryPoint = "USearch_GetModuleInfoEx")]
     private static extern int USearch_GetModuleInfoEx(
       int NodeIndex,
       ref USearch.MODULE_INFO pModuleInfo);
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_GetState")]
+    [DllImport(dllName, EntryPoint = "USearch_GetState")]
     private static extern int USearch_GetState();
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_SetOptions")]
+    [DllImport(dllName, EntryPoint = "USearch_SetOptions")]
     private static extern int USearch_SetOptions(uint searchtimeout, int findNumber);
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_ConfigModule")]
+    [DllImport(dllName, EntryPoint = "USearch_ConfigModule")]
     private static extern int USearch_ConfigModule(
       int NodeIndex,
       [MarshalAs(UnmanagedType.LPStr)] StringBuilder sIP,
@@ -102,12 +102,12 @@ namespace MiniOS7_Utility
     /// Here the struct goes by value, so changes the native side makes to it never reach the
     /// caller.
     /// </summary>
-    [DllImport("uSearch.dll", EntryPoint = "USearch_ConfigModuleEx")]
+    [DllImport(dllName, EntryPoint = "USearch_ConfigModuleEx")]
     private static extern int USearch_ConfigModuleEx(
       int NodeIndex,
       USearch.MODULE_INFO sModuleInfo);
 
-    [DllImport("uSearch.dll", EntryPoint = "USearch_SetDHCP")]
+    [DllImport(dllName, EntryPoint = "USearch_SetDHCP")]
     private static extern int USearch_SetDHCP(int NodeIndex, int iDHCP);
 
     public ushort uSearch_GetVersion() => USearch.USearch_GetVersion();
@@ -190,19 +190,19 @@ namespace MiniOS7_Utility
       /// </summary>
       [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
       public string sName;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_IP)]
       public string sIP;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_IP)]
       public string sMask;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_ALIASNAME)]
       public string sAlias;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 16)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_IP)]
       public string sGate;
       public int iDhcp;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 18)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_MAC)]
       public string sMac;
       public int iLock;
-      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 36)]
+      [MarshalAs(UnmanagedType.ByValTStr, SizeConst = USEARCH_LEN_VER)]
       public string sVer;
       public int iPos;
     }
